@@ -110,7 +110,7 @@ namespace SnagItNotes
             TempNote.Tag = Color;
             TempNote.pbImage.Load(FileName);
             TempNote.ImageLocation = FileName;
-            TempNote.TopMost = TempNote.LastPinPush;
+            TempNote.TopMost = TempNote.get_LastPinPush();
             TempNote.Location = NoteLocation;
             TempNote.rtbText.Text = NoteText;
             TempNote.SetPointerToManager(this);
