@@ -60,6 +60,7 @@ namespace SnagItNotes
         private const int MinimumImageWidth = 50;
 
         private const int CS_DROPSHADOW = 0x00020000;
+        private const int WS_EX_DLGMODALFRAME = 0x00000001;
 
         // Color globals:
         private Color GradientLeftColor = Color.FromArgb(253, 250, 214);
@@ -640,6 +641,9 @@ namespace SnagItNotes
                     // existing window.
                     cp.ClassStyle |= CS_DROPSHADOW;
                 }
+                // Mono gives a form without an icon a dialog frame, which would hide the note's own
+                // border and cut its caption.
+                cp.ExStyle &= ~WS_EX_DLGMODALFRAME;
                 return cp;
             }
         }

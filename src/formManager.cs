@@ -95,8 +95,9 @@ namespace SnagItNotes
             XMLReadOptions();
             XMLReadSavedNotes();
             XMLReadNewNote();
-            // The program only stays running while at least one note exists.
-            if (AllNotes.Count == 0) { Close(); }
+            // The program only stays running while at least one note exists. The tray icon is
+            // hidden so it does not linger after Close.
+            if (AllNotes.Count == 0) { SystemTrayIcon.Visible = false; Close(); }
 
             // The watcher is only pointed at the working directory after the startup read of the
             // new-note file.
