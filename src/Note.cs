@@ -138,24 +138,24 @@ namespace SnagItNotes
             ratio = 1;
 
             // The ratio is the smallest scale factor whose limit is reached, and it stays 1 when
-            // none is. For example, with a 1000x800 working area, percentHeight is 280 and
-            // percentWidth is 350, so a 560x200 image gets ratio 0.5 and a 280x100 smaller size.
-            if (width >= percentHeight)
+            // none is. For example, with a 1000x800 working area, percentWidth is 350 and
+            // percentHeight is 280, so a 700x200 image gets ratio 0.5 and a 350x100 smaller size.
+            if (width >= percentWidth)
             {
-                ratio = percentHeight / width;
+                ratio = percentWidth / width;
             }
            
-            if (height >= percentWidth)
+            if (height >= percentHeight)
             {
-                if ((percentWidth/height)
+                if ((percentHeight/height)
                     < ratio)
                 {
-                    ratio = percentWidth / height;
+                    ratio = percentHeight / height;
                 }
             }
 
             // The exact comparison holds because ratio is only ever assigned. A width exactly
-            // equal to percentHeight yields 1.0 again and leaves zooming disabled.
+            // equal to percentWidth yields 1.0 again and leaves zooming disabled.
             if (ratio != 1)
             {
                 // Convert.ToInt32 rounds halves to the even integer.
