@@ -46,7 +46,7 @@ static class App
     }
 
     /// <summary>Once the message loop shows a form of type T, hands it to act.</summary>
-    public static void WhenShown<T>(Action<T> act) where T : Form
+    public static IDisposable WhenShown<T>(Action<T> act) where T : Form
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 100;
@@ -58,6 +58,7 @@ static class App
             act(form);
         };
         timer.Start();
+        return timer;
     }
 }
 

@@ -1,0 +1,51 @@
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using Xunit;
+
+/// <summary>The built program, started as a user starts it.</summary>
+public class StartTests
+{
+    static Process Start(string arguments)
+    {
+        ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(App.ExeFolder, "SnagItNotes.exe") + "\" " + arguments);
+        info.UseShellExecute = false;
+        info.RedirectStandardOutput = true;
+        info.RedirectStandardError = true;
+        return Process.Start(info);
+    }
+
+    [Fact]
+    public void StartWithNoNoteEndsQuietlyAndALaterStartUsesTheKeptDirectory()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "start-" + Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        using (Process program = Start("\"" + dir + "\""))
+        {
+            string printed = program.StandardOutput.ReadToEnd() + program.StandardError.ReadToEnd();
+            Assert.True(program.WaitForExit(30000));
+            Assert.Equal(0, program.ExitCode);
+            Assert.DoesNotContain("Exception", printed);
+        }
+        Assert.Contains(dir, File.ReadAllText(Path.Combine(App.ExeFolder, "WorkingDirectory.xml")));
+
+        string image = Path.Combine(dir, "a.png");
+        using (Bitmap capture = new Bitmap(300, 200)) capture.Save(image, ImageFormat.Png);
+        string newNote = Path.Combine(dir, "SnagItNewNote.xml");
+        File.WriteAllText(newNote, "<NewNote><Path>" + image + "</Path></NewNote>");
+        using (Process program = Start(""))
+        {
+            try
+            {
+                Assert.True(App.Pump(() => !File.Exists(newNote)));
+                Assert.False(program.WaitForExit(1000));
+            }
+            finally
+            {
+                program.Kill();
+            }
+        }
+        Directory.Delete(dir, true);
+    }
+}
