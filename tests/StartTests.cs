@@ -2,6 +2,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
+using SnagItNotes;
 using Xunit;
 
 /// <summary>The built program, started as a user starts it.</summary>
@@ -47,5 +49,15 @@ public class StartTests
             }
         }
         Directory.Delete(dir, true);
+    }
+
+    [Fact]
+    public void HelpFileIsWhereTheHelpMenuLooksAndHoldsThePage()
+    {
+        // helpToolStripMenuItem_Click names the file beside the executable.
+        string name = (string)typeof(formManager).GetField("HelpFileName", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        string help = typeof(formManager).Assembly.Location.Replace("SnagItNotes.exe", name);
+
+        Assert.Contains("/SnagItNotes.html", File.ReadAllText(help, System.Text.Encoding.ASCII));
     }
 }
