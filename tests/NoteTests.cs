@@ -14,6 +14,8 @@ public class NoteTests : WorkingDirectoryTest
         Note[] notes = OpenCaptures(Capture("a.png", 300, 200), Capture("b.png", 300, 200));
 
         Assert.Equal(2, notes.Length);
+        // No frame: the note draws its own border on the whole window.
+        Assert.Equal(notes[0].Size, notes[0].ClientSize);
         Assert.Equal(Screen.PrimaryScreen.WorkingArea.Right, notes[0].Right);
         Assert.Equal(notes[0].Top + 20, notes[1].Top);
         Assert.False(File.Exists("SnagItNewNote.xml"));
