@@ -571,7 +571,7 @@ namespace SnagItNotes
                 // check if note is on a edge, and if so, move it.
                 if (this.Bottom > currentScreen.Bounds.Bottom)
                 {
-                    this.Top = currentScreen.WorkingArea.Height - this.Height;
+                    this.Top = currentScreen.WorkingArea.Bottom - this.Height;
                 }
                 if (this.Left < currentScreen.Bounds.Left)
                 {

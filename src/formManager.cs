@@ -57,11 +57,10 @@ namespace SnagItNotes
             // below resolve there until the working directory is known.
             Directory.SetCurrentDirectory(Application.ExecutablePath.Replace("SnagItNotes.exe",""));
 
-            // RightOfScreens ends as the rightmost screen edge minus the leftmost left edge. For
-            // screens spanning 0..1920 and 1920..3840 it is 3840. TopOfScreens is 10 below the top
-            // of the screen with the rightmost edge.
+            // RightOfScreens ends as the rightmost screen edge. For screens spanning 0..1920 and
+            // 1920..3840 it is 3840, and for -1920..0 and 0..1920 it is 1920. TopOfScreens is 10
+            // below the top of the screen with the rightmost edge.
             Screen[] Screens = Screen.AllScreens;
-            int Left = int.MaxValue;
             foreach (Screen AllScreen in Screens)
             {
                 if (RightOfScreens < AllScreen.Bounds.Right) 
@@ -69,22 +68,17 @@ namespace SnagItNotes
                     RightOfScreens = AllScreen.Bounds.Right;
                     TopOfScreens = AllScreen.Bounds.Top + 10;
                 }
-                if (Left > AllScreen.Bounds.Left)
-                {
-                    Left = AllScreen.Bounds.Left;
-                }
             }
-            RightOfScreens -= Left;
 
             string[] myargs = Environment.GetCommandLineArgs();
-            // A first argument replaces and persists the working directory. At this point options
-            // are read from the executable's folder, and that read may overwrite WorkingDirectory
-            // before it is applied.
+            // A first argument replaces and persists the working directory. Options are read from
+            // the executable's folder first, so a working directory stored there does not
+            // overwrite the argument.
             if (myargs.Length > 1)
             {
+                XMLReadOptions();
                 WorkingDirectory = myargs[1];
                 XMLWriteWorkingDirectory();
-                XMLReadOptions();
             }
             else
             {
@@ -161,7 +155,7 @@ namespace SnagItNotes
             if (Note.IsWindowsXPOrAbove)
             {
                 RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                if (rk != null) { rk.SetValue("SnagIt Notes", Application.ExecutablePath.ToString()); }
+                if (rk != null) { rk.SetValue("SnagIt Notes", Application.ExecutablePath.ToString()); rk.Close(); }
             }
             else
             {
@@ -188,6 +182,7 @@ namespace SnagItNotes
                         // False stops DeleteValue from throwing if the value is already gone.
                         rk.DeleteValue("SnagIt Notes", false);
                     }
+                    rk.Close();
                 }
             }
             else
@@ -342,8 +337,22 @@ namespace SnagItNotes
                 }
             }
             TxtR.Close();
-            // The file is deleted after reading, so the same capture is not added twice.
-            File.Delete(XMLNewNoteFileName);
+            // The file is deleted after reading, so the same capture is not added twice. The notes
+            // exist by now, so while the capture tool still holds the file only the delete is
+            // retried, up to 100 times at 50 ms.
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    File.Delete(XMLNewNoteFileName);
+                }
+                catch (IOException)
+                {
+                    Thread.Sleep(50);
+                    continue;
+                }
+                break;
+            }
         }
 
         private bool XMLReadOptions()

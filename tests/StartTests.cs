@@ -35,8 +35,26 @@ public class StartTests
         string image = Path.Combine(dir, "a.png");
         using (Bitmap capture = new Bitmap(300, 200)) capture.Save(image, ImageFormat.Png);
         string newNote = Path.Combine(dir, "SnagItNewNote.xml");
+        TakesTheCapture("", image, newNote);
+
+        // An argument wins over a working directory stored in an options file beside the exe.
+        string options = Path.Combine(App.ExeFolder, "OptionsFile.xml");
+        File.WriteAllText(options, "<Options><WorkingDirectory>" + Path.GetTempPath() + "</WorkingDirectory></Options>");
+        try
+        {
+            TakesTheCapture("\"" + dir + "\"", image, newNote);
+        }
+        finally
+        {
+            File.Delete(options);
+        }
+        Directory.Delete(dir, true);
+    }
+
+    static void TakesTheCapture(string arguments, string image, string newNote)
+    {
         File.WriteAllText(newNote, "<NewNote><Path>" + image + "</Path></NewNote>");
-        using (Process program = Start(""))
+        using (Process program = Start(arguments))
         {
             try
             {
@@ -45,10 +63,9 @@ public class StartTests
             }
             finally
             {
-                program.Kill();
+                if (!program.HasExited) program.Kill();
             }
         }
-        Directory.Delete(dir, true);
     }
 
     [Fact]
