@@ -543,9 +543,9 @@ namespace SnagItNotes
         }
 
         // gets called to find out whether or not this note needs to be kept on top
-        public bool get_LastPinPush()
+        public bool LastPinPush
         {
-            return Note.AlwaysOnTop;
+            get { return Note.AlwaysOnTop; }
         }
 
         public static bool IsWindowsXPOrAbove

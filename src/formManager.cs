@@ -105,7 +105,7 @@ namespace SnagItNotes
             TempNote.Tag = Color;
             TempNote.pbImage.Load(FileName);
             TempNote.ImageLocation = FileName;
-            TempNote.TopMost = TempNote.get_LastPinPush();
+            TempNote.TopMost = TempNote.LastPinPush;
             TempNote.Location = NoteLocation;
             TempNote.rtbText.Text = NoteText;
             TempNote.SetPointerToManager(this);
