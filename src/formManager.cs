@@ -60,13 +60,12 @@ namespace SnagItNotes
             // RightOfScreens ends as the rightmost screen edge. For screens spanning 0..1920 and
             // 1920..3840 it is 3840, and for -1920..0 and 0..1920 it is 1920. TopOfScreens is 10
             // below the top of the screen with the rightmost edge.
-            Screen[] Screens = Screen.AllScreens;
-            foreach (Screen AllScreen in Screens)
+            foreach (Screen aScreen in Screen.AllScreens)
             {
-                if (RightOfScreens < AllScreen.Bounds.Right) 
+                if (RightOfScreens < aScreen.Bounds.Right) 
                 {
-                    RightOfScreens = AllScreen.Bounds.Right;
-                    TopOfScreens = AllScreen.Bounds.Top + 10;
+                    RightOfScreens = aScreen.Bounds.Right;
+                    TopOfScreens = aScreen.Bounds.Top + 10;
                 }
             }
 
@@ -121,12 +120,11 @@ namespace SnagItNotes
 
         public void DeleteThisNote(Object sender)
         {
-            // The wrapper is built only to reach the note. Matching compares the notes themselves.
-            NoteClass SenderClassObject = new NoteClass((Note)sender);
-            string ImageName = SenderClassObject.MyNote.ImageLocation;
+            Note SenderNote = (Note)sender;
+            string ImageName = SenderNote.ImageLocation;
             foreach (NoteClass aTempNoteClass in AllNotes)
             {
-                if (SenderClassObject.MyNote.Equals(aTempNoteClass.MyNote))
+                if (SenderNote.Equals(aTempNoteClass.MyNote))
                 {
                     aTempNoteClass.MyNote.Close();
                     AllNotes.Remove(aTempNoteClass);
@@ -155,7 +153,7 @@ namespace SnagItNotes
             if (Note.IsWindowsXPOrAbove)
             {
                 RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                if (rk != null) { rk.SetValue("SnagIt Notes", Application.ExecutablePath.ToString()); rk.Close(); }
+                if (rk != null) { rk.SetValue("SnagIt Notes", Application.ExecutablePath); rk.Close(); }
             }
             else
             {
@@ -219,7 +217,7 @@ namespace SnagItNotes
                 {
                     // Moves to the element's text node, whose Value holds the content.
                     TxtR.Read();
-                    WorkingDirectory = TxtR.Value.ToString();
+                    WorkingDirectory = TxtR.Value;
                     break;
                 }
             }
@@ -410,7 +408,7 @@ namespace SnagItNotes
                     else if (TxtR.Name == "WorkingDirectory")
                     {
                         TxtR.Read();
-                        WorkingDirectory = TxtR.Value.ToString();
+                        WorkingDirectory = TxtR.Value;
                     }
                 }
             }
@@ -444,9 +442,8 @@ namespace SnagItNotes
             foreach (NoteClass aTempNoteClass in AllNotes)
             {
                 aTempNoteClass.MyNote.Show();
-                IntPtr Handle = aTempNoteClass.MyNote.Handle;
                 // The text box is only focused when the window was actually activated.
-                if (SetActiveWindow(Handle))
+                if (SetActiveWindow(aTempNoteClass.MyNote.Handle))
                 {
                     aTempNoteClass.MyNote.rtbText.Focus();
                 }
