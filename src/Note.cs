@@ -603,7 +603,7 @@ namespace SnagItNotes
             this.Height = pbImage.Height + PadTopBottom * 2;
             this.Width = pbImage.Width + PadLeftRight * 2;
             pbImage.Top = 25;
-            pbImage.Left = 20;
+            pbImage.Left = PadLeftRight;
 
             rtbText.Top = pbImage.Bottom + PadBottom;
             rtbText.Left = pbImage.Left;

@@ -110,9 +110,8 @@ namespace SnagItNotes
             TempNote.SetPointerToManager(this);
             TempNote.RightOfScreens = RightOfScreens;
             TempNote.Show();
-            // A height of 20 restores a note that was saved while rolled up, by running its
-            // double-click handler.
-            if (NoteHeight == 20) TempNote.Note_MouseDoubleClick(null, null);
+            // A note saved while rolled up is rolled up again by its double-click handler.
+            if (NoteHeight == Note.TitleBarHeight) TempNote.Note_MouseDoubleClick(null, null);
 
             NoteClass TempNoteClass = new NoteClass(TempNote);
             AllNotes.Add(TempNoteClass);
