@@ -742,11 +742,11 @@ namespace SnagItNotes
             this.btnToggle = new System.Windows.Forms.Button();
             this.RightClickMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripYellow = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripPink = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripBlue = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripPurple = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripGreen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripOrange = new System.Windows.Forms.ToolStripMenuItem();
             this.lbTypeHere = new System.Windows.Forms.Label();
             this.pbImage = new System.Windows.Forms.PictureBox();
             this.Watch = new System.IO.FileSystemWatcher();
@@ -831,11 +831,11 @@ namespace SnagItNotes
             // 
             this.RightClickMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripYellow,
-            this.toolStripMenuItem2,
-            this.toolStripMenuItem3,
-            this.toolStripMenuItem4,
-            this.toolStripMenuItem5,
-            this.toolStripMenuItem6});
+            this.toolStripPink,
+            this.toolStripBlue,
+            this.toolStripPurple,
+            this.toolStripGreen,
+            this.toolStripOrange});
             this.RightClickMenu.Name = "RightClickMenu";
             resources.ApplyResources(this.RightClickMenu, "RightClickMenu");
             // 
@@ -848,50 +848,50 @@ namespace SnagItNotes
             this.toolStripYellow.Tag = "1";
             this.toolStripYellow.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // toolStripPink
             // 
-            this.toolStripMenuItem2.BackColor = System.Drawing.Color.White;
-            this.toolStripMenuItem2.BackgroundImage = SnagItNotes.Properties.Resources.MenuPink1;
-            resources.ApplyResources(this.toolStripMenuItem2, "toolStripMenuItem2");
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Tag = "2";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
+            this.toolStripPink.BackColor = System.Drawing.Color.White;
+            this.toolStripPink.BackgroundImage = SnagItNotes.Properties.Resources.MenuPink1;
+            resources.ApplyResources(this.toolStripPink, "toolStripPink");
+            this.toolStripPink.Name = "toolStripPink";
+            this.toolStripPink.Tag = "2";
+            this.toolStripPink.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // toolStripBlue
             // 
-            this.toolStripMenuItem3.BackColor = System.Drawing.Color.White;
-            this.toolStripMenuItem3.BackgroundImage = SnagItNotes.Properties.Resources.MenuBlue1;
-            resources.ApplyResources(this.toolStripMenuItem3, "toolStripMenuItem3");
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Tag = "3";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
+            this.toolStripBlue.BackColor = System.Drawing.Color.White;
+            this.toolStripBlue.BackgroundImage = SnagItNotes.Properties.Resources.MenuBlue1;
+            resources.ApplyResources(this.toolStripBlue, "toolStripBlue");
+            this.toolStripBlue.Name = "toolStripBlue";
+            this.toolStripBlue.Tag = "3";
+            this.toolStripBlue.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // toolStripPurple
             // 
-            this.toolStripMenuItem4.BackColor = System.Drawing.Color.White;
-            this.toolStripMenuItem4.BackgroundImage = SnagItNotes.Properties.Resources.MenuPurple;
-            resources.ApplyResources(this.toolStripMenuItem4, "toolStripMenuItem4");
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Tag = "4";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
+            this.toolStripPurple.BackColor = System.Drawing.Color.White;
+            this.toolStripPurple.BackgroundImage = SnagItNotes.Properties.Resources.MenuPurple;
+            resources.ApplyResources(this.toolStripPurple, "toolStripPurple");
+            this.toolStripPurple.Name = "toolStripPurple";
+            this.toolStripPurple.Tag = "4";
+            this.toolStripPurple.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem5
+            // toolStripGreen
             // 
-            this.toolStripMenuItem5.BackColor = System.Drawing.Color.White;
-            this.toolStripMenuItem5.BackgroundImage = SnagItNotes.Properties.Resources.MenuGreen;
-            resources.ApplyResources(this.toolStripMenuItem5, "toolStripMenuItem5");
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Tag = "5";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
+            this.toolStripGreen.BackColor = System.Drawing.Color.White;
+            this.toolStripGreen.BackgroundImage = SnagItNotes.Properties.Resources.MenuGreen;
+            resources.ApplyResources(this.toolStripGreen, "toolStripGreen");
+            this.toolStripGreen.Name = "toolStripGreen";
+            this.toolStripGreen.Tag = "5";
+            this.toolStripGreen.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem6
+            // toolStripOrange
             // 
-            this.toolStripMenuItem6.BackColor = System.Drawing.Color.White;
-            this.toolStripMenuItem6.BackgroundImage = SnagItNotes.Properties.Resources.MenuOrange;
-            resources.ApplyResources(this.toolStripMenuItem6, "toolStripMenuItem6");
-            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-            this.toolStripMenuItem6.Tag = "6";
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
+            this.toolStripOrange.BackColor = System.Drawing.Color.White;
+            this.toolStripOrange.BackgroundImage = SnagItNotes.Properties.Resources.MenuOrange;
+            resources.ApplyResources(this.toolStripOrange, "toolStripOrange");
+            this.toolStripOrange.Name = "toolStripOrange";
+            this.toolStripOrange.Tag = "6";
+            this.toolStripOrange.Click += new System.EventHandler(this.colorToolStripMenuItem_Click);
             // 
             // lbTypeHere
             // 
@@ -982,11 +982,11 @@ namespace SnagItNotes
         public System.Windows.Forms.PictureBox pbImage;
         public RichEdit50 rtbText;
         private System.Windows.Forms.ToolStripMenuItem toolStripYellow;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
+        private System.Windows.Forms.ToolStripMenuItem toolStripPink;
+        private System.Windows.Forms.ToolStripMenuItem toolStripBlue;
+        private System.Windows.Forms.ToolStripMenuItem toolStripPurple;
+        private System.Windows.Forms.ToolStripMenuItem toolStripGreen;
+        private System.Windows.Forms.ToolStripMenuItem toolStripOrange;
         private System.Windows.Forms.Label lbTypeHere;
         public System.Windows.Forms.ToolTip toolTip1;
         private System.IO.FileSystemWatcher fileSystemWatcher1;

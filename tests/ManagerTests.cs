@@ -55,7 +55,7 @@ public class ManagerTests : WorkingDirectoryTest
         Note[] notes = OpenCaptures(Capture("a.png", 300, 200), Capture("b.png", 300, 200));
         notes[0].Location = new Point(100, 150);
         notes[0].rtbText.Text = "first caption";
-        App.Get<ToolStripMenuItem>(notes[0], "toolStripMenuItem5").PerformClick();
+        App.Get<ToolStripMenuItem>(notes[0], "toolStripGreen").PerformClick();
         notes[1].Note_MouseDoubleClick(notes[1], null);
         int height = notes[0].Height;
 

@@ -120,7 +120,7 @@ public class NoteTests : WorkingDirectoryTest
     {
         Note note = OpenCaptures(Capture("a.png", 300, 200))[0];
 
-        App.Get<ToolStripMenuItem>(note, "toolStripMenuItem3").PerformClick();
+        App.Get<ToolStripMenuItem>(note, "toolStripBlue").PerformClick();
 
         Assert.Equal(3, note.Tag);
         Assert.Equal(Color.FromArgb(236, 244, 251), note.Color1);
